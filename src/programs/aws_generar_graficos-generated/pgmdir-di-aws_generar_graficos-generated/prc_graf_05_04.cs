@@ -390,6 +390,14 @@ namespace GeneXus.Programs {
 			return GXv_Object2 ;
 		}
 
+		public ICursor[] getCursors( )
+		{
+			cursorDefinitions();
+			return new Cursor[] {
+			 	new ForEachCursor(def[0])
+			};
+		}
+
 		public override Object [] getDynamicStatement( int cursor ,
 																 IGxContext context ,
 																 Object [] dynConstraints )
