@@ -188,7 +188,6 @@ namespace GeneXus.Data.NTier
 		/* The helper's setParameters gets the flags, one element each, followed by the values given here. */
 		public void execute( int cursor, Object[] parms )
 		{
-			close(cursor);
 			GxCommand command = new GxCommand(context.GetDataStore("Default").Connection, statements[cursor],
 				cursors[cursor].Definition, flags[cursor]);
 			helper.setParameters(cursor, command, flags[cursor].Cast<Object>().Concat(parms).ToArray());
