@@ -18,6 +18,10 @@ namespace GeneXus.Programs.Tests
 			Assert.Equal(new[] { "ENERO  2025", "FEBRERO  2025" }, Etiquetas(json));
 			Assert.Equal(new[] { 2, 3 }, Serie(json, 1));
 			Assert.Equal(new[] { 1, 0 }, Serie(json, 2));
+
+			new prc_graf_05_03c().execute(5, 3, D("2025-01-31"), D("2025-02-28"), out json);
+			Assert.Equal(new[] { "ENERO  2025", "FEBRERO  2025" }, Etiquetas(json));
+			Assert.Equal(new[] { 0, 2 }, Serie(json, 1));
 		}
 
 		[Fact]
@@ -44,6 +48,10 @@ namespace GeneXus.Programs.Tests
 			Assert.Equal(new[] { 0, 1, 1 }, Serie(json, 5));
 			Assert.Equal(new[] { 1, 0, 0 }, Serie(json, 9));
 			Assert.Equal(new[] { 1, 0, 0 }, Serie(json, 10));
+
+			new prc_graf_05_05().execute(5, 5, D("2025-01-31"), D("2025-03-10"), out json);
+			Assert.Equal(new[] { "ENERO  2025", "FEBRERO  2025", "MARZO  2025" }, Etiquetas(json));
+			Assert.Equal(new[] { 0, 1, 1 }, Serie(json, 5));
 		}
 
 		[Fact]
@@ -54,6 +62,9 @@ namespace GeneXus.Programs.Tests
 			Proyecto("2025-02-07", "BAN", "4");
 			new prc_graf_05_06().execute("BAN", 5, 6, D("2025-01-01"), D("2025-02-28"), out string json);
 			Assert.Equal(new[] { 1, 1 }, Serie(json, 1));
+			Assert.Equal(new[] { 0, 1 }, Serie(json, 5));
+
+			new prc_graf_05_06().execute("BAN", 5, 6, D("2025-01-15"), D("2025-02-10"), out json);
 			Assert.Equal(new[] { 0, 1 }, Serie(json, 5));
 		}
 

@@ -122,7 +122,7 @@ namespace GeneXus.Programs {
 				AV37sdt_graf_etiquetaitem.gxTpr_Codigoetiqueta = AV13CodigoEtiqueta;
 				AV37sdt_graf_etiquetaitem.gxTpr_Nombreetiqueta = AV34NombreEtiqueta;
 				AV36sdt_graf_etiqueta.Add(AV37sdt_graf_etiquetaitem, 0);
-				AV24Dias = (short)(DateTimeUtil.Day( DateTimeUtil.DateEndOfMonth( AV29Fecha)));
+				AV24Dias = (short)(DateTimeUtil.Day( DateTimeUtil.DateEndOfMonth( AV29Fecha))-DateTimeUtil.Day( AV29Fecha)+1);
 				AV29Fecha = DateTimeUtil.DAdd( AV29Fecha, (int)(AV24Dias));
 			}
 			AV44ContadorIdeaConcepto = 0;

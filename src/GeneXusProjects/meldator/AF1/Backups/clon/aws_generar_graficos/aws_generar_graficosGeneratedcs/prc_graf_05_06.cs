@@ -209,7 +209,7 @@ namespace GeneXus.Programs
 				AV45sdt_graf_etiquetaitem.gxTpr_Codigoetiqueta = AV11CodigoEtiqueta;
 				AV45sdt_graf_etiquetaitem.gxTpr_Nombreetiqueta = AV43NombreEtiqueta;
 				AV46sdt_graf_etiqueta.Add(AV45sdt_graf_etiquetaitem, 0);
-				AV42Dias = (short)(DateTimeUtil.Day( DateTimeUtil.DateEndOfMonth( AV41Fecha)));
+				AV42Dias = (short)(DateTimeUtil.Day( DateTimeUtil.DateEndOfMonth( AV41Fecha))-DateTimeUtil.Day( AV41Fecha)+1);
 				AV41Fecha = DateTimeUtil.DAdd( AV41Fecha, (int)(AV42Dias));
 			}
 			AV48UltimaEtiqueta = AV11CodigoEtiqueta;
