@@ -166,7 +166,7 @@ namespace GeneXus.Programs
 													A28ProyFchSol ,
 													A21ProyEstReg } ,
 													new int[]{
-													8, 8, 8, 10, 7, 10
+													TypeConstants.DATE, TypeConstants.DATE, TypeConstants.DATE, TypeConstants.STRING, TypeConstants.BOOLEAN, TypeConstants.STRING
 													}
 			});
 			pr_default.execute(0, new Object[] {AV20FechaFin, AV21FechaInicio});
@@ -216,7 +216,7 @@ namespace GeneXus.Programs
 													A25ProyEstado ,
 													A21ProyEstReg } ,
 													new int[]{
-													8, 8, 8, 10, 7, 10, 7, 10
+													TypeConstants.DATE, TypeConstants.DATE, TypeConstants.DATE, TypeConstants.STRING, TypeConstants.BOOLEAN, TypeConstants.STRING, TypeConstants.BOOLEAN, TypeConstants.STRING
 													}
 			});
 			pr_default.execute(1, new Object[] {AV8Ant_FechFin, AV9Ant_FechIni});

@@ -59,7 +59,7 @@ namespace GeneXus.Programs {
                                               A25ProyEstado ,
                                               A21ProyEstReg } ,
                                               new int[]{
-                                              8, 8, 8, 10, 7, 10, 7, 10
+                                              TypeConstants.DATE, TypeConstants.DATE, TypeConstants.DATE, TypeConstants.STRING, TypeConstants.BOOLEAN, TypeConstants.STRING, TypeConstants.BOOLEAN, TypeConstants.STRING
                                               }
          });
          /* Using cursor P00522 */

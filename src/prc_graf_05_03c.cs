@@ -158,7 +158,7 @@ namespace GeneXus.Programs {
 			A28ProyFchSol ,
 			A21ProyEstReg } ,
 			new int[]{
-			8, 8, 8, 10, 7, 10
+			TypeConstants.DATE, TypeConstants.DATE, TypeConstants.DATE, TypeConstants.STRING, TypeConstants.BOOLEAN, TypeConstants.STRING
 			}
 			});
 			/* Using cursor P00542 */

@@ -103,7 +103,7 @@ namespace GeneXus.Programs {
 												 A18ProyClieId ,
 												 A21ProyEstReg } ,
 												 new int[]{
-												 8, 8, 8, 10, 4, 10, 7, 10
+												 TypeConstants.DATE, TypeConstants.DATE, TypeConstants.DATE, TypeConstants.STRING, 4, TypeConstants.STRING, TypeConstants.BOOLEAN, TypeConstants.STRING
 												 }
 			});
 			/* Using cursor P00552 */

@@ -248,7 +248,7 @@ namespace GeneXus.Programs
 												 A27ProyTipoAreaGraf ,
 												 A21ProyEstReg } ,
 												 new int[]{
-												 8, 8, 7, 8, 10, 7, 10, 7, 10
+												 TypeConstants.DATE, TypeConstants.DATE, TypeConstants.BOOLEAN, TypeConstants.DATE, TypeConstants.STRING, TypeConstants.BOOLEAN, TypeConstants.STRING, TypeConstants.BOOLEAN, TypeConstants.STRING
 												 }
 			});
 			/* Using cursor P00572 */
