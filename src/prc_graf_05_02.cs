@@ -91,7 +91,7 @@ namespace GeneXus.Programs {
          if ( returnInSub )
          {
             this.cleanup();
-            if (true) return;
+            return;
          }
          cleanup();
       }
@@ -113,7 +113,7 @@ namespace GeneXus.Programs {
          S121 ();
          if ( returnInSub )
          {
-            if (true) return;
+            return;
          }
          pr_default.dynParam(0, new Object[]{ new Object[]{
                                               AV23FechaFin ,
@@ -164,14 +164,14 @@ namespace GeneXus.Programs {
                {
                   pr_default.close(0);
                   returnInSub = true;
-                  if (true) return;
+                  return;
                }
                S142 ();
                if ( returnInSub )
                {
                   pr_default.close(0);
                   returnInSub = true;
-                  if (true) return;
+                  return;
                }
                AV10CodigoDivisoria = 1;
                AV12Contador = (short)(AV13ContadorB2C+AV37Ant_ContadorB2C);
@@ -180,7 +180,7 @@ namespace GeneXus.Programs {
                {
                   pr_default.close(0);
                   returnInSub = true;
-                  if (true) return;
+                  return;
                }
                AV10CodigoDivisoria = 2;
                AV12Contador = (short)(AV14ContadorBanca+AV38Ant_ContadorBanca);
@@ -189,7 +189,7 @@ namespace GeneXus.Programs {
                {
                   pr_default.close(0);
                   returnInSub = true;
-                  if (true) return;
+                  return;
                }
                AV10CodigoDivisoria = 3;
                AV12Contador = (short)(AV15ContadorComercial+AV39Ant_ContadorComercial);
@@ -198,7 +198,7 @@ namespace GeneXus.Programs {
                {
                   pr_default.close(0);
                   returnInSub = true;
-                  if (true) return;
+                  return;
                }
                AV10CodigoDivisoria = 4;
                AV12Contador = (short)(AV17ContadorFinanciero+AV40Ant_ContadorFinanciero);
@@ -207,7 +207,7 @@ namespace GeneXus.Programs {
                {
                   pr_default.close(0);
                   returnInSub = true;
-                  if (true) return;
+                  return;
                }
                AV10CodigoDivisoria = 5;
                AV12Contador = (short)(AV16ContadorCorporativo+AV41Ant_ContadorCorporativo);
@@ -216,7 +216,7 @@ namespace GeneXus.Programs {
                {
                   pr_default.close(0);
                   returnInSub = true;
-                  if (true) return;
+                  return;
                }
                AV10CodigoDivisoria = 6;
                AV12Contador = (short)(AV18ContadorOtros+AV42Ant_ContadorOtros);
@@ -225,7 +225,7 @@ namespace GeneXus.Programs {
                {
                   pr_default.close(0);
                   returnInSub = true;
-                  if (true) return;
+                  return;
                }
                AV11CodigoEtiqueta = (short)(AV11CodigoEtiqueta+1);
                AV26mes = AV30Tmes;
@@ -276,54 +276,54 @@ namespace GeneXus.Programs {
             S132 ();
             if ( returnInSub )
             {
-               if (true) return;
+               return;
             }
             S142 ();
             if ( returnInSub )
             {
-               if (true) return;
+               return;
             }
             AV10CodigoDivisoria = 1;
             AV12Contador = (short)(AV13ContadorB2C+AV37Ant_ContadorB2C);
             S152 ();
             if ( returnInSub )
             {
-               if (true) return;
+               return;
             }
             AV10CodigoDivisoria = 2;
             AV12Contador = (short)(AV14ContadorBanca+AV38Ant_ContadorBanca);
             S152 ();
             if ( returnInSub )
             {
-               if (true) return;
+               return;
             }
             AV10CodigoDivisoria = 3;
             AV12Contador = (short)(AV15ContadorComercial+AV39Ant_ContadorComercial);
             S152 ();
             if ( returnInSub )
             {
-               if (true) return;
+               return;
             }
             AV10CodigoDivisoria = 4;
             AV12Contador = (short)(AV17ContadorFinanciero+AV40Ant_ContadorFinanciero);
             S152 ();
             if ( returnInSub )
             {
-               if (true) return;
+               return;
             }
             AV10CodigoDivisoria = 5;
             AV12Contador = (short)(AV16ContadorCorporativo+AV41Ant_ContadorCorporativo);
             S152 ();
             if ( returnInSub )
             {
-               if (true) return;
+               return;
             }
             AV10CodigoDivisoria = 6;
             AV12Contador = (short)(AV18ContadorOtros+AV42Ant_ContadorOtros);
             S152 ();
             if ( returnInSub )
             {
-               if (true) return;
+               return;
             }
          }
          if ( ( DateTimeUtil.Month( Gx_date) != AV26mes ) || ( DateTimeUtil.Year( Gx_date) != AV8anio ) )
@@ -336,54 +336,54 @@ namespace GeneXus.Programs {
             S132 ();
             if ( returnInSub )
             {
-               if (true) return;
+               return;
             }
             S142 ();
             if ( returnInSub )
             {
-               if (true) return;
+               return;
             }
             AV10CodigoDivisoria = 1;
             AV12Contador = AV37Ant_ContadorB2C;
             S152 ();
             if ( returnInSub )
             {
-               if (true) return;
+               return;
             }
             AV10CodigoDivisoria = 2;
             AV12Contador = AV38Ant_ContadorBanca;
             S152 ();
             if ( returnInSub )
             {
-               if (true) return;
+               return;
             }
             AV10CodigoDivisoria = 3;
             AV12Contador = AV39Ant_ContadorComercial;
             S152 ();
             if ( returnInSub )
             {
-               if (true) return;
+               return;
             }
             AV10CodigoDivisoria = 4;
             AV12Contador = AV40Ant_ContadorFinanciero;
             S152 ();
             if ( returnInSub )
             {
-               if (true) return;
+               return;
             }
             AV10CodigoDivisoria = 5;
             AV12Contador = AV41Ant_ContadorCorporativo;
             S152 ();
             if ( returnInSub )
             {
-               if (true) return;
+               return;
             }
             AV10CodigoDivisoria = 6;
             AV12Contador = AV42Ant_ContadorOtros;
             S152 ();
             if ( returnInSub )
             {
-               if (true) return;
+               return;
             }
          }
          AV27sdt_dato_grafico.gxTpr_Codigokpi = 5;

@@ -165,7 +165,7 @@ namespace GeneXus.Programs {
 				AV19i = (short)(AV19i+1);
 				if ( AV19i > 10 )
 				{
-					if (true) break;
+					break;
 				}
 				AV8CodigoDivisoria = 1;
 				AV9CodigoEtiqueta = AV19i;

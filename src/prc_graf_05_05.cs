@@ -281,7 +281,7 @@ namespace GeneXus.Programs {
 				{
 					/* Execute user subroutine: 'REQUERIMIENTOS.AGREGAR' */
 					S132 ();
-					if (returnInSub) { pr_default.close(0);returnInSub = true; if (true) return;}
+					if (returnInSub) { pr_default.close(0);returnInSub = true; return;}
 					AV33mes = AV39Tmes;
 					AV8anio = AV38Tanio;
 					if ( AV33mes < 10 )
@@ -464,7 +464,7 @@ namespace GeneXus.Programs {
 					AV37sdt_graf_etiquetaitem.gxTpr_Nrocontadorstandby = (short)(AV53ContadorStandby);
 					AV37sdt_graf_etiquetaitem.gxTpr_Nrocontadorfinalizados = (short)(AV21ContadorFinalizados);
 					AV37sdt_graf_etiquetaitem.gxTpr_Contadorcancelado = (short)(AV19ContadorCancelado);
-					if (true) break;
+					break;
 				}
 				AV67GXV2 = (int)(AV67GXV2+1);
 			}
