@@ -29,7 +29,7 @@ namespace GeneXus.Programs
 		public override void initialize( )
 		{
 			scmdbuf = "";
-			A28ProyFchSol = (DateTime)(DateTime.MinValue);
+			A28ProyFchSol = DateTime.MinValue;
 			A21ProyEstReg = "";
 			P00502_A21ProyEstReg = new string[] {""} ;
 			P00502_n21ProyEstReg = new bool[] {false} ;
@@ -40,8 +40,8 @@ namespace GeneXus.Programs
 			P00502_n27ProyTipoAreaGraf = new bool[] {false} ;
 			A16ProyId = "";
 			A27ProyTipoAreaGraf = "";
-			AV9Ant_FechIni = (DateTime)(DateTime.MinValue);
-			AV8Ant_FechFin = (DateTime)(DateTime.MinValue);
+			AV9Ant_FechIni = DateTime.MinValue;
+			AV8Ant_FechFin = DateTime.MinValue;
 			A25ProyEstado = "";
 			P00503_A25ProyEstado = new string[] {""} ;
 			P00503_n25ProyEstado = new bool[] {false} ;
@@ -258,7 +258,7 @@ namespace GeneXus.Programs
 				pr_default.readNext(1);
 			}
 			pr_default.close(1);
-			AV25Total = (int)(AV10ContadorB2C+AV11ContadorBanca+AV12ContadorComercial+AV14ContadorFinanciero+AV13ContadorCorporativo+AV15ContadorOtros);
+			AV25Total = AV10ContadorB2C+AV11ContadorBanca+AV12ContadorComercial+AV14ContadorFinanciero+AV13ContadorCorporativo+AV15ContadorOtros;
 			/* Execute user subroutine: 'LLENARVALORDIVISORIA' */
 			S121 ();
 			if (returnInSub) return;

@@ -402,7 +402,7 @@ namespace GeneXus.Programs {
       {
          AV31Valor = new GXBaseCollection<Sdtsdt_dato_grafico_ValorDivisoriaItem_EtiquetaItem>( context, "sdt_dato_grafico.ValorDivisoriaItem.EtiquetaItem", "");
          AV34ValorItem = new Sdtsdt_dato_grafico_ValorDivisoriaItem_EtiquetaItem(context);
-         AV34ValorItem.gxTpr_Codigoetiqueta = (long)(AV11CodigoEtiqueta);
+         AV34ValorItem.gxTpr_Codigoetiqueta = AV11CodigoEtiqueta;
          AV34ValorItem.gxTpr_Orden = AV11CodigoEtiqueta;
          AV34ValorItem.gxTpr_Valor = StringUtil.Trim( StringUtil.Str( (decimal)(AV12Contador), 4, 0));
          AV50GXV1 = 1;
@@ -414,14 +414,14 @@ namespace GeneXus.Programs {
                AV31Valor = AV33ValorDivisoriaItem.gxTpr_Etiqueta;
                AV31Valor.Add(AV34ValorItem, 0);
             }
-            AV50GXV1 = (int)(AV50GXV1+1);
+            AV50GXV1 = AV50GXV1+1;
          }
       }
 
       protected void S142( )
       {
          AV22EtiquetaItem = new Sdtsdt_dato_grafico_EtiquetaItem(context);
-         AV22EtiquetaItem.gxTpr_Codigoetiqueta = (long)(AV11CodigoEtiqueta);
+         AV22EtiquetaItem.gxTpr_Codigoetiqueta = AV11CodigoEtiqueta;
          AV22EtiquetaItem.gxTpr_Nombreetiqueta = AV9CMes + "  " + StringUtil.Trim( StringUtil.Str( (decimal)(AV8anio), 4, 0));
          AV22EtiquetaItem.gxTpr_Orden = AV11CodigoEtiqueta;
          AV22EtiquetaItem.gxTpr_Color = "rgba(214, 234, 248,0.7)";
@@ -524,7 +524,7 @@ namespace GeneXus.Programs {
          P00512_A16ProyId = new string[] {""} ;
          P00512_A27ProyTipoAreaGraf = new string[] {""} ;
          P00512_n27ProyTipoAreaGraf = new bool[] {false} ;
-         A28ProyFchSol = (DateTime)(DateTime.MinValue);
+         A28ProyFchSol = DateTime.MinValue;
          A21ProyEstReg = "";
          A16ProyId = "";
          A27ProyTipoAreaGraf = "";

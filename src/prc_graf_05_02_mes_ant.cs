@@ -121,7 +121,7 @@ namespace GeneXus.Programs {
       public override void initialize( )
       {
          scmdbuf = "";
-         A28ProyFchSol = (DateTime)(DateTime.MinValue);
+         A28ProyFchSol = DateTime.MinValue;
          A21ProyEstReg = "";
          A25ProyEstado = "";
          A16ProyId = "";

@@ -123,7 +123,7 @@ namespace GeneXus.Programs {
 				AV37sdt_graf_etiquetaitem.gxTpr_Nombreetiqueta = AV34NombreEtiqueta;
 				AV36sdt_graf_etiqueta.Add(AV37sdt_graf_etiquetaitem, 0);
 				AV24Dias = (short)(DateTimeUtil.Day( DateTimeUtil.DateEndOfMonth( AV29Fecha))-DateTimeUtil.Day( AV29Fecha)+1);
-				AV29Fecha = DateTimeUtil.DAdd( AV29Fecha, (int)(AV24Dias));
+				AV29Fecha = DateTimeUtil.DAdd( AV29Fecha, AV24Dias);
 			}
 			AV44ContadorIdeaConcepto = 0;
 			AV45ContadorAnalisis = 0;
@@ -299,7 +299,7 @@ namespace GeneXus.Programs {
 				S141 ();
 				if (returnInSub) return;
 				AV12CodigoDivisoria = 1;
-				AV16Contador = (int)(AV37sdt_graf_etiquetaitem.gxTpr_Nrocontadoranalisis+AV54ContadorAnalisisAnt+AV37sdt_graf_etiquetaitem.gxTpr_Nrocontadorpendientesentinel+AV55ContadorPendienteSentinelAnt+AV37sdt_graf_etiquetaitem.gxTpr_Nrocontadorpendienteproveedor+AV56ContadorPendienteProveedorAnt+AV37sdt_graf_etiquetaitem.gxTpr_Nrocontadorprogramado+AV57ContadorProgramadoAnt+AV37sdt_graf_etiquetaitem.gxTpr_Nrocontadorimplementacion+AV58ContadorImplementacionAnt+AV37sdt_graf_etiquetaitem.gxTpr_Nrocontadorpruebas+AV59ContadorPruebasAnt+AV37sdt_graf_etiquetaitem.gxTpr_Nrocontadorlevantamientoobservaciones+AV60ContadorLevantamientoObservacionesAnt+AV37sdt_graf_etiquetaitem.gxTpr_Nrocontadorstandby+AV61ContadorStandbyAnt+AV37sdt_graf_etiquetaitem.gxTpr_Contadorcancelado+AV37sdt_graf_etiquetaitem.gxTpr_Nrocontadorfinalizados);
+				AV16Contador = AV37sdt_graf_etiquetaitem.gxTpr_Nrocontadoranalisis+AV54ContadorAnalisisAnt+AV37sdt_graf_etiquetaitem.gxTpr_Nrocontadorpendientesentinel+AV55ContadorPendienteSentinelAnt+AV37sdt_graf_etiquetaitem.gxTpr_Nrocontadorpendienteproveedor+AV56ContadorPendienteProveedorAnt+AV37sdt_graf_etiquetaitem.gxTpr_Nrocontadorprogramado+AV57ContadorProgramadoAnt+AV37sdt_graf_etiquetaitem.gxTpr_Nrocontadorimplementacion+AV58ContadorImplementacionAnt+AV37sdt_graf_etiquetaitem.gxTpr_Nrocontadorpruebas+AV59ContadorPruebasAnt+AV37sdt_graf_etiquetaitem.gxTpr_Nrocontadorlevantamientoobservaciones+AV60ContadorLevantamientoObservacionesAnt+AV37sdt_graf_etiquetaitem.gxTpr_Nrocontadorstandby+AV61ContadorStandbyAnt+AV37sdt_graf_etiquetaitem.gxTpr_Contadorcancelado+AV37sdt_graf_etiquetaitem.gxTpr_Nrocontadorfinalizados;
 				S151 ();
 				if (returnInSub) return;
 				AV12CodigoDivisoria = 2;
@@ -315,7 +315,7 @@ namespace GeneXus.Programs {
 				AV59ContadorPruebasAnt = (short)(AV59ContadorPruebasAnt+AV37sdt_graf_etiquetaitem.gxTpr_Nrocontadorpruebas);
 				AV60ContadorLevantamientoObservacionesAnt = (short)(AV60ContadorLevantamientoObservacionesAnt+AV37sdt_graf_etiquetaitem.gxTpr_Nrocontadorlevantamientoobservaciones);
 				AV61ContadorStandbyAnt = (short)(AV61ContadorStandbyAnt+AV37sdt_graf_etiquetaitem.gxTpr_Nrocontadorstandby);
-				AV65GXV1 = (int)(AV65GXV1+1);
+				AV65GXV1 = AV65GXV1+1;
 			}
 			AV35sdt_dato_grafico.gxTpr_Codigokpi = AV15CodigoKPI;
 			AV35sdt_dato_grafico.gxTpr_Codigografico = AV14CodigoGrafico;
@@ -351,7 +351,7 @@ namespace GeneXus.Programs {
 					AV37sdt_graf_etiquetaitem.gxTpr_Contadorcancelado = (short)(AV19ContadorCancelado);
 					return  ;
 				}
-				AV66GXV2 = (int)(AV66GXV2+1);
+				AV66GXV2 = AV66GXV2+1;
 			}
 		}
 
@@ -372,7 +372,7 @@ namespace GeneXus.Programs {
 					AV40Valor = AV42ValorDivisoriaItem.gxTpr_Etiqueta;
 					AV40Valor.Add(AV43ValorItem, 0);
 				}
-				AV67GXV3 = (int)(AV67GXV3+1);
+				AV67GXV3 = AV67GXV3+1;
 			}
 		}
 

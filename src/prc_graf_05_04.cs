@@ -138,7 +138,7 @@ namespace GeneXus.Programs {
 				}
 				AV22sdt_graf_ratingitem = new Sdtsdt_graf_rating(context);
 				AV22sdt_graf_ratingitem.gxTpr_Nombre = AV23TARE_CLIENTE;
-				AV22sdt_graf_ratingitem.gxTpr_Total = (long)(AV10Contador);
+				AV22sdt_graf_ratingitem.gxTpr_Total = AV10Contador;
 				AV21sdt_graf_rating.Add(AV22sdt_graf_ratingitem, 0);
 				if ( ! BRK552 )
 				{
@@ -175,7 +175,7 @@ namespace GeneXus.Programs {
 				AV24Total = AV22sdt_graf_ratingitem.gxTpr_Total;
 				S151( ) ;
 				if (returnInSub) return;
-				AV33GXV1 = (int)(AV33GXV1+1);
+				AV33GXV1 = AV33GXV1+1;
 			}
 			AV20sdt_dato_grafico.gxTpr_Codigokpi = 5;
 			AV20sdt_dato_grafico.gxTpr_Codigografico = 4;
@@ -194,7 +194,7 @@ namespace GeneXus.Programs {
 			/* 'EVALUA_CANTIDAD' Routine */
 			AV25Valor = new GXBaseCollection<Sdtsdt_dato_grafico_ValorDivisoriaItem_EtiquetaItem>( context, "sdt_dato_grafico.ValorDivisoriaItem.EtiquetaItem", "");
 			AV28ValorItem = new Sdtsdt_dato_grafico_ValorDivisoriaItem_EtiquetaItem(context);
-			AV28ValorItem.gxTpr_Codigoetiqueta = (long)(AV9CodigoEtiqueta);
+			AV28ValorItem.gxTpr_Codigoetiqueta = AV9CodigoEtiqueta;
 			AV28ValorItem.gxTpr_Orden = AV9CodigoEtiqueta;
 			AV28ValorItem.gxTpr_Valor = StringUtil.Trim( StringUtil.Str( (decimal)(AV24Total), 10, 0));
 			AV34GXV2 = 1;
@@ -206,7 +206,7 @@ namespace GeneXus.Programs {
 					AV25Valor = AV27ValorDivisoriaItem.gxTpr_Etiqueta;
 					AV25Valor.Add(AV28ValorItem, 0);
 				}
-				AV34GXV2 = (int)(AV34GXV2+1);
+				AV34GXV2 = AV34GXV2+1;
 			}
 		}
 
@@ -214,7 +214,7 @@ namespace GeneXus.Programs {
 		{
 			/* 'AGREGA_ETIQUETA' Routine */
 			AV15EtiquetaItem = new Sdtsdt_dato_grafico_EtiquetaItem(context);
-			AV15EtiquetaItem.gxTpr_Codigoetiqueta = (long)(AV9CodigoEtiqueta);
+			AV15EtiquetaItem.gxTpr_Codigoetiqueta = AV9CodigoEtiqueta;
 			AV15EtiquetaItem.gxTpr_Nombreetiqueta = AV13Empresa;
 			AV15EtiquetaItem.gxTpr_Orden = AV9CodigoEtiqueta;
 			AV15EtiquetaItem.gxTpr_Color = "rgba(214, 234, 248,0.7)";
@@ -230,8 +230,8 @@ namespace GeneXus.Programs {
 			AV12DivisoriaItem.gxTpr_Color = "rgba(52, 152, 219,0.7)";
 			AV11Divisoria.Add(AV12DivisoriaItem, 0);
 			AV27ValorDivisoriaItem = new Sdtsdt_dato_grafico_ValorDivisoriaItem(context);
-			AV27ValorDivisoriaItem.gxTpr_Codigodivisoria = (short)(1);
-			AV27ValorDivisoriaItem.gxTpr_Orden = (short)(1);
+			AV27ValorDivisoriaItem.gxTpr_Codigodivisoria = 1;
+			AV27ValorDivisoriaItem.gxTpr_Orden = 1;
 			AV26ValorDivisoria.Add(AV27ValorDivisoriaItem, 0);
 		}
 

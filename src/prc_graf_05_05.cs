@@ -193,11 +193,11 @@ namespace GeneXus.Programs {
 				AV11CMes = StringUtil.Upper( DateTimeUtil.CMonth( AV29Fecha, "spa"));
 				AV34NombreEtiqueta = AV11CMes+"  "+StringUtil.Trim( StringUtil.Str( (decimal)(AV8anio), 4, 0));
 				AV37sdt_graf_etiquetaitem = new Sdtsdt_graf_etiqueta(context);
-				AV37sdt_graf_etiquetaitem.gxTpr_Codigoetiqueta = (long)(AV13CodigoEtiqueta);
+				AV37sdt_graf_etiquetaitem.gxTpr_Codigoetiqueta = AV13CodigoEtiqueta;
 				AV37sdt_graf_etiquetaitem.gxTpr_Nombreetiqueta = AV34NombreEtiqueta;
 				AV36sdt_graf_etiqueta.Add(AV37sdt_graf_etiquetaitem, 0);
 				AV24Dias = (short)(DateTimeUtil.Day( DateTimeUtil.DateEndOfMonth( AV29Fecha))-DateTimeUtil.Day( AV29Fecha)+1);
-				AV29Fecha = DateTimeUtil.DAdd( AV29Fecha, (int)(AV24Dias));
+				AV29Fecha = DateTimeUtil.DAdd( AV29Fecha, AV24Dias);
 			}
 			AV44UltimaEtiqueta = AV13CodigoEtiqueta;
 			AV45ContadorIdeaConcepto = 0;
@@ -345,11 +345,11 @@ namespace GeneXus.Programs {
 				}
 				else if ( StringUtil.StrCmp(A25ProyEstado, "7") == 0 )
 				{
-					AV21ContadorFinalizados = (int)(AV21ContadorFinalizados+1);
+					AV21ContadorFinalizados = AV21ContadorFinalizados+1;
 				}
 				else if ( StringUtil.StrCmp(A25ProyEstado, "9") == 0 )
 				{
-					AV19ContadorCancelado = (int)(AV19ContadorCancelado+1);
+					AV19ContadorCancelado = AV19ContadorCancelado+1;
 				}
 				pr_default.readNext(0);
 			}
@@ -372,42 +372,42 @@ namespace GeneXus.Programs {
 				S141 ();
 				if (returnInSub) return;
 				AV12CodigoDivisoria = 1;
-				AV16Contador = (int)(AV37sdt_graf_etiquetaitem.gxTpr_Nrocontadoranalisis+AV61ContadorAnalisisAnt);
+				AV16Contador = AV37sdt_graf_etiquetaitem.gxTpr_Nrocontadoranalisis+AV61ContadorAnalisisAnt;
 				/* Execute user subroutine: 'GENERAR.JSON.DIVISORIAS.NUMEROS.OBTENER' */
 				S151 ();
 				if (returnInSub) return;
 				AV12CodigoDivisoria = 2;
-				AV16Contador = (int)(AV37sdt_graf_etiquetaitem.gxTpr_Nrocontadorpendientesentinel+AV60ContadorPendienteSentinelAnt);
+				AV16Contador = AV37sdt_graf_etiquetaitem.gxTpr_Nrocontadorpendientesentinel+AV60ContadorPendienteSentinelAnt;
 				/* Execute user subroutine: 'GENERAR.JSON.DIVISORIAS.NUMEROS.OBTENER' */
 				S151 ();
 				if (returnInSub) return;
 				AV12CodigoDivisoria = 3;
-				AV16Contador = (int)(AV37sdt_graf_etiquetaitem.gxTpr_Nrocontadorpendienteproveedor+AV59ContadorPendienteProveedorAnt);
+				AV16Contador = AV37sdt_graf_etiquetaitem.gxTpr_Nrocontadorpendienteproveedor+AV59ContadorPendienteProveedorAnt;
 				/* Execute user subroutine: 'GENERAR.JSON.DIVISORIAS.NUMEROS.OBTENER' */
 				S151 ();
 				if (returnInSub) return;
 				AV12CodigoDivisoria = 4;
-				AV16Contador = (int)(AV37sdt_graf_etiquetaitem.gxTpr_Nrocontadorprogramado+AV58ContadorProgramadoAnt);
+				AV16Contador = AV37sdt_graf_etiquetaitem.gxTpr_Nrocontadorprogramado+AV58ContadorProgramadoAnt;
 				/* Execute user subroutine: 'GENERAR.JSON.DIVISORIAS.NUMEROS.OBTENER' */
 				S151 ();
 				if (returnInSub) return;
 				AV12CodigoDivisoria = 5;
-				AV16Contador = (int)(AV37sdt_graf_etiquetaitem.gxTpr_Nrocontadorimplementacion+AV57ContadorImplementacionAnt);
+				AV16Contador = AV37sdt_graf_etiquetaitem.gxTpr_Nrocontadorimplementacion+AV57ContadorImplementacionAnt;
 				/* Execute user subroutine: 'GENERAR.JSON.DIVISORIAS.NUMEROS.OBTENER' */
 				S151 ();
 				if (returnInSub) return;
 				AV12CodigoDivisoria = 6;
-				AV16Contador = (int)(AV37sdt_graf_etiquetaitem.gxTpr_Nrocontadorpruebas+AV56ContadorPruebasAnt);
+				AV16Contador = AV37sdt_graf_etiquetaitem.gxTpr_Nrocontadorpruebas+AV56ContadorPruebasAnt;
 				/* Execute user subroutine: 'GENERAR.JSON.DIVISORIAS.NUMEROS.OBTENER' */
 				S151 ();
 				if (returnInSub) return;
 				AV12CodigoDivisoria = 7;
-				AV16Contador = (int)(AV37sdt_graf_etiquetaitem.gxTpr_Nrocontadorlevantamientoobservaciones+AV55ContadorLevantamientoObservacionesAnt);
+				AV16Contador = AV37sdt_graf_etiquetaitem.gxTpr_Nrocontadorlevantamientoobservaciones+AV55ContadorLevantamientoObservacionesAnt;
 				/* Execute user subroutine: 'GENERAR.JSON.DIVISORIAS.NUMEROS.OBTENER' */
 				S151 ();
 				if (returnInSub) return;
 				AV12CodigoDivisoria = 8;
-				AV16Contador = (int)(AV37sdt_graf_etiquetaitem.gxTpr_Nrocontadorstandby+AV54ContadorStandbyAnt);
+				AV16Contador = AV37sdt_graf_etiquetaitem.gxTpr_Nrocontadorstandby+AV54ContadorStandbyAnt;
 				/* Execute user subroutine: 'GENERAR.JSON.DIVISORIAS.NUMEROS.OBTENER' */
 				S151 ();
 				if (returnInSub) return;
@@ -430,10 +430,10 @@ namespace GeneXus.Programs {
 				AV56ContadorPruebasAnt = (short)(AV56ContadorPruebasAnt+AV37sdt_graf_etiquetaitem.gxTpr_Nrocontadorpruebas);
 				AV55ContadorLevantamientoObservacionesAnt = (short)(AV55ContadorLevantamientoObservacionesAnt+AV37sdt_graf_etiquetaitem.gxTpr_Nrocontadorlevantamientoobservaciones);
 				AV54ContadorStandbyAnt = (short)(AV54ContadorStandbyAnt+AV37sdt_graf_etiquetaitem.gxTpr_Nrocontadorstandby);
-				AV66GXV1 = (int)(AV66GXV1+1);
+				AV66GXV1 = AV66GXV1+1;
 			}
-			AV35sdt_dato_grafico.gxTpr_Codigokpi = (long)(AV15CodigoKPI);
-			AV35sdt_dato_grafico.gxTpr_Codigografico = (long)(AV14CodigoGrafico);
+			AV35sdt_dato_grafico.gxTpr_Codigokpi = AV15CodigoKPI;
+			AV35sdt_dato_grafico.gxTpr_Codigografico = AV14CodigoGrafico;
 			AV35sdt_dato_grafico.gxTpr_Titulo = "Histórico de Requerimientos";
 			AV35sdt_dato_grafico.gxTpr_Descripcion = "Histórico de Requerimientos Área por Mes";
 			AV35sdt_dato_grafico.gxTpr_Orden = AV14CodigoGrafico;
@@ -453,20 +453,20 @@ namespace GeneXus.Programs {
 				AV37sdt_graf_etiquetaitem = ((Sdtsdt_graf_etiqueta)AV36sdt_graf_etiqueta.Item(AV67GXV2));
 				if ( AV37sdt_graf_etiquetaitem.gxTpr_Codigoetiqueta == AV13CodigoEtiqueta )
 				{
-					AV37sdt_graf_etiquetaitem.gxTpr_Nrocontadorideaconcepto = (short)(AV45ContadorIdeaConcepto);
-					AV37sdt_graf_etiquetaitem.gxTpr_Nrocontadoranalisis = (short)(AV46ContadorAnalisis);
-					AV37sdt_graf_etiquetaitem.gxTpr_Nrocontadorpendientesentinel = (short)(AV47ContadorPendienteSentinel);
-					AV37sdt_graf_etiquetaitem.gxTpr_Nrocontadorpendienteproveedor = (short)(AV48ContadorPendienteProveedor);
-					AV37sdt_graf_etiquetaitem.gxTpr_Nrocontadorprogramado = (short)(AV49ContadorProgramado);
-					AV37sdt_graf_etiquetaitem.gxTpr_Nrocontadorimplementacion = (short)(AV50ContadorImplementacion);
-					AV37sdt_graf_etiquetaitem.gxTpr_Nrocontadorpruebas = (short)(AV51ContadorPruebas);
-					AV37sdt_graf_etiquetaitem.gxTpr_Nrocontadorlevantamientoobservaciones = (short)(AV52ContadorLevantamientoObservaciones);
-					AV37sdt_graf_etiquetaitem.gxTpr_Nrocontadorstandby = (short)(AV53ContadorStandby);
+					AV37sdt_graf_etiquetaitem.gxTpr_Nrocontadorideaconcepto = AV45ContadorIdeaConcepto;
+					AV37sdt_graf_etiquetaitem.gxTpr_Nrocontadoranalisis = AV46ContadorAnalisis;
+					AV37sdt_graf_etiquetaitem.gxTpr_Nrocontadorpendientesentinel = AV47ContadorPendienteSentinel;
+					AV37sdt_graf_etiquetaitem.gxTpr_Nrocontadorpendienteproveedor = AV48ContadorPendienteProveedor;
+					AV37sdt_graf_etiquetaitem.gxTpr_Nrocontadorprogramado = AV49ContadorProgramado;
+					AV37sdt_graf_etiquetaitem.gxTpr_Nrocontadorimplementacion = AV50ContadorImplementacion;
+					AV37sdt_graf_etiquetaitem.gxTpr_Nrocontadorpruebas = AV51ContadorPruebas;
+					AV37sdt_graf_etiquetaitem.gxTpr_Nrocontadorlevantamientoobservaciones = AV52ContadorLevantamientoObservaciones;
+					AV37sdt_graf_etiquetaitem.gxTpr_Nrocontadorstandby = AV53ContadorStandby;
 					AV37sdt_graf_etiquetaitem.gxTpr_Nrocontadorfinalizados = (short)(AV21ContadorFinalizados);
 					AV37sdt_graf_etiquetaitem.gxTpr_Contadorcancelado = (short)(AV19ContadorCancelado);
 					break;
 				}
-				AV67GXV2 = (int)(AV67GXV2+1);
+				AV67GXV2 = AV67GXV2+1;
 			}
 		}
 
@@ -475,7 +475,7 @@ namespace GeneXus.Programs {
 			/* 'GENERAR.JSON.DIVISORIAS.NUMEROS.OBTENER' Routine */
 			AV40Valor = new GXBaseCollection<Sdtsdt_dato_grafico_ValorDivisoriaItem_EtiquetaItem>( context, "sdt_dato_grafico.ValorDivisoriaItem.EtiquetaItem", "");
 			AV43ValorItem = new Sdtsdt_dato_grafico_ValorDivisoriaItem_EtiquetaItem(context);
-			AV43ValorItem.gxTpr_Codigoetiqueta = (long)(AV13CodigoEtiqueta);
+			AV43ValorItem.gxTpr_Codigoetiqueta = AV13CodigoEtiqueta;
 			AV43ValorItem.gxTpr_Orden = (short)(AV13CodigoEtiqueta);
 			AV43ValorItem.gxTpr_Valor = StringUtil.Trim( StringUtil.Str( (decimal)(AV16Contador), 6, 0));
 			AV68GXV3 = 1;
@@ -487,7 +487,7 @@ namespace GeneXus.Programs {
 					AV40Valor = AV42ValorDivisoriaItem.gxTpr_Etiqueta;
 					AV40Valor.Add(AV43ValorItem, 0);
 				}
-				AV68GXV3 = (int)(AV68GXV3+1);
+				AV68GXV3 = AV68GXV3+1;
 			}
 		}
 
@@ -495,7 +495,7 @@ namespace GeneXus.Programs {
 		{
 			/* 'GENERAR.JSON.ETIQUETAS.AGREGAR' Routine */
 			AV28EtiquetaItem = new Sdtsdt_dato_grafico_EtiquetaItem(context);
-			AV28EtiquetaItem.gxTpr_Codigoetiqueta = (long)(AV13CodigoEtiqueta);
+			AV28EtiquetaItem.gxTpr_Codigoetiqueta = AV13CodigoEtiqueta;
 			AV28EtiquetaItem.gxTpr_Nombreetiqueta = AV34NombreEtiqueta;
 			AV28EtiquetaItem.gxTpr_Orden = (short)(AV13CodigoEtiqueta);
 			AV28EtiquetaItem.gxTpr_Color = "rgba(214, 234, 248,0.7)";

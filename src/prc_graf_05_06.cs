@@ -210,7 +210,7 @@ namespace GeneXus.Programs
 				AV45sdt_graf_etiquetaitem.gxTpr_Nombreetiqueta = AV43NombreEtiqueta;
 				AV46sdt_graf_etiqueta.Add(AV45sdt_graf_etiquetaitem, 0);
 				AV42Dias = (short)(DateTimeUtil.Day( DateTimeUtil.DateEndOfMonth( AV41Fecha))-DateTimeUtil.Day( AV41Fecha)+1);
-				AV41Fecha = DateTimeUtil.DAdd( AV41Fecha, (int)(AV42Dias));
+				AV41Fecha = DateTimeUtil.DAdd( AV41Fecha, AV42Dias);
 			}
 			AV48UltimaEtiqueta = AV11CodigoEtiqueta;
 			AV66ContadorIdeaConcepto = 0;
@@ -381,11 +381,11 @@ namespace GeneXus.Programs
 					}
 					else if ( StringUtil.StrCmp(A25ProyEstado, "7") == 0 )
 					{
-						AV15ContadorFinalizados = (int)(AV15ContadorFinalizados+1);
+						AV15ContadorFinalizados = AV15ContadorFinalizados+1;
 					}
 					else if ( StringUtil.StrCmp(A25ProyEstado, "9") == 0 )
 					{
-						AV13ContadorCancelado = (int)(AV13ContadorCancelado+1);
+						AV13ContadorCancelado = AV13ContadorCancelado+1;
 					}
 				}
 				pr_default.readNext(0);
@@ -407,43 +407,43 @@ namespace GeneXus.Programs
 				S141 ();
 				if (returnInSub) return;
 				AV10CodigoDivisoria = 1;
-				AV12Contador = (int)(AV45sdt_graf_etiquetaitem.gxTpr_Nrocontadoranalisis+AV56ContadorAnalisisAnt);
+				AV12Contador = AV45sdt_graf_etiquetaitem.gxTpr_Nrocontadoranalisis+AV56ContadorAnalisisAnt;
 				S151 ();
 				if (returnInSub) return;
 				AV10CodigoDivisoria = 2;
-				AV12Contador = (int)(AV45sdt_graf_etiquetaitem.gxTpr_Nrocontadorpendientesentinel+AV55ContadorPendienteSentinelAnt);
+				AV12Contador = AV45sdt_graf_etiquetaitem.gxTpr_Nrocontadorpendientesentinel+AV55ContadorPendienteSentinelAnt;
 				S151 ();
 				if (returnInSub) return;
 				AV10CodigoDivisoria = 3;
-				AV12Contador = (int)(AV45sdt_graf_etiquetaitem.gxTpr_Nrocontadorpendienteproveedor+AV54ContadorPendienteProveedorAnt);
+				AV12Contador = AV45sdt_graf_etiquetaitem.gxTpr_Nrocontadorpendienteproveedor+AV54ContadorPendienteProveedorAnt;
 				S151 ();
 				if (returnInSub) return;
 				AV10CodigoDivisoria = 4;
-				AV12Contador = (int)(AV45sdt_graf_etiquetaitem.gxTpr_Nrocontadorprogramado+AV53ContadorProgramadoAnt);
+				AV12Contador = AV45sdt_graf_etiquetaitem.gxTpr_Nrocontadorprogramado+AV53ContadorProgramadoAnt;
 				S151 ();
 				if (returnInSub) return;
 				AV10CodigoDivisoria = 5;
-				AV12Contador = (int)(AV45sdt_graf_etiquetaitem.gxTpr_Nrocontadorimplementacion+AV52ContadorImplementacionAnt);
+				AV12Contador = AV45sdt_graf_etiquetaitem.gxTpr_Nrocontadorimplementacion+AV52ContadorImplementacionAnt;
 				S151 ();
 				if (returnInSub) return;
 				AV10CodigoDivisoria = 6;
-				AV12Contador = (int)(AV45sdt_graf_etiquetaitem.gxTpr_Nrocontadorpruebas+AV51ContadorPruebasAnt);
+				AV12Contador = AV45sdt_graf_etiquetaitem.gxTpr_Nrocontadorpruebas+AV51ContadorPruebasAnt;
 				S151 ();
 				if (returnInSub) return;
 				AV10CodigoDivisoria = 7;
-				AV12Contador = (int)(AV45sdt_graf_etiquetaitem.gxTpr_Nrocontadorlevantamientoobservaciones+AV50ContadorLevantamientoObservacionesAnt);
+				AV12Contador = AV45sdt_graf_etiquetaitem.gxTpr_Nrocontadorlevantamientoobservaciones+AV50ContadorLevantamientoObservacionesAnt;
 				S151 ();
 				if (returnInSub) return;
 				AV10CodigoDivisoria = 8;
-				AV12Contador = (int)(AV45sdt_graf_etiquetaitem.gxTpr_Nrocontadorstandby+AV49ContadorStandbyAnt);
+				AV12Contador = AV45sdt_graf_etiquetaitem.gxTpr_Nrocontadorstandby+AV49ContadorStandbyAnt;
 				S151 ();
 				if (returnInSub) return;
 				AV10CodigoDivisoria = 9;
-				AV12Contador = (int)(AV45sdt_graf_etiquetaitem.gxTpr_Nrocontadorfinalizados);
+				AV12Contador = AV45sdt_graf_etiquetaitem.gxTpr_Nrocontadorfinalizados;
 				S151 ();
 				if (returnInSub) return;
 				AV10CodigoDivisoria = 10;
-				AV12Contador = (int)(AV45sdt_graf_etiquetaitem.gxTpr_Contadorcancelado);
+				AV12Contador = AV45sdt_graf_etiquetaitem.gxTpr_Contadorcancelado;
 				S151 ();
 				if (returnInSub) return;
 				AV57ContadorIdeaConceptoAnt = (short)(AV57ContadorIdeaConceptoAnt+AV45sdt_graf_etiquetaitem.gxTpr_Nrocontadorideaconcepto);
@@ -455,7 +455,7 @@ namespace GeneXus.Programs
 				AV51ContadorPruebasAnt = (short)(AV51ContadorPruebasAnt+AV45sdt_graf_etiquetaitem.gxTpr_Nrocontadorpruebas);
 				AV50ContadorLevantamientoObservacionesAnt = (short)(AV50ContadorLevantamientoObservacionesAnt+AV45sdt_graf_etiquetaitem.gxTpr_Nrocontadorlevantamientoobservaciones);
 				AV49ContadorStandbyAnt = (short)(AV49ContadorStandbyAnt+AV45sdt_graf_etiquetaitem.gxTpr_Nrocontadorstandby);
-				AV71GXV1 = (int)(AV71GXV1+1);
+				AV71GXV1 = AV71GXV1+1;
 			}
 			AV26sdt_dato_grafico.gxTpr_Codigokpi = AV35CodigoKPI;
 			AV26sdt_dato_grafico.gxTpr_Codigografico = AV36CodigoGrafico;
@@ -491,7 +491,7 @@ namespace GeneXus.Programs
 					AV45sdt_graf_etiquetaitem.gxTpr_Contadorcancelado = (short)(AV13ContadorCancelado);
 					return;
 				}
-				AV72GXV2 = (int)(AV72GXV2+1);
+				AV72GXV2 = AV72GXV2+1;
 			}
 		}
 
@@ -512,7 +512,7 @@ namespace GeneXus.Programs
 					AV30Valor = AV32ValorDivisoriaItem.gxTpr_Etiqueta;
 					AV30Valor.Add(AV33ValorItem, 0);
 				}
-				AV73GXV3 = (int)(AV73GXV3+1);
+				AV73GXV3 = AV73GXV3+1;
 			}
 		}
 
@@ -646,7 +646,7 @@ namespace GeneXus.Programs
 			AV45sdt_graf_etiquetaitem = new Sdtsdt_graf_etiqueta(context);
 			AV20Etiqueta = new GXBaseCollection<Sdtsdt_dato_grafico_EtiquetaItem>( context, "sdt_dato_grafico.EtiquetaItem", "Intranetu8");
 			scmdbuf = "";
-			A28ProyFchSol = (DateTime)(DateTime.MinValue);
+			A28ProyFchSol = DateTime.MinValue;
 			A27ProyTipoAreaGraf = "";
 			A21ProyEstReg = "";
 			P00572_A21ProyEstReg = new String[] {""} ;
