@@ -122,8 +122,6 @@ namespace GeneXus.Programs {
 				n28ProyFchSol = P00552_n28ProyFchSol[0] ;
 				A457ProyClie = P00552_A457ProyClie[0] ;
 				n457ProyClie = P00552_n457ProyClie[0] ;
-				A457ProyClie = P00552_A457ProyClie[0] ;
-				n457ProyClie = P00552_n457ProyClie[0] ;
 				AV23TARE_CLIENTE = A457ProyClie;
 				AV10Contador = 0 ;
 				while ( (pr_default.getStatus(0) != 101) && ( P00552_A18ProyClieId[0] == A18ProyClieId ) )
