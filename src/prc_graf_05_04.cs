@@ -122,7 +122,7 @@ namespace GeneXus.Programs {
 				n28ProyFchSol = P00552_n28ProyFchSol[0] ;
 				A457ProyClie = P00552_A457ProyClie[0] ;
 				n457ProyClie = P00552_n457ProyClie[0] ;
-				AV23TARE_CLIENTE = A457ProyClie;
+				AV23NombreCliente = A457ProyClie;
 				AV10Contador = 0 ;
 				while ( (pr_default.getStatus(0) != 101) && ( P00552_A18ProyClieId[0] == A18ProyClieId ) )
 				{
@@ -135,7 +135,7 @@ namespace GeneXus.Programs {
 					pr_default.readNext(0);
 				}
 				AV22sdt_graf_ratingitem = new Sdtsdt_graf_rating(context);
-				AV22sdt_graf_ratingitem.gxTpr_Nombre = AV23TARE_CLIENTE;
+				AV22sdt_graf_ratingitem.gxTpr_Nombre = AV23NombreCliente;
 				AV22sdt_graf_ratingitem.gxTpr_Total = AV10Contador;
 				AV21sdt_graf_rating.Add(AV22sdt_graf_ratingitem, 0);
 				if ( ! BRK552 )
@@ -266,7 +266,7 @@ namespace GeneXus.Programs {
 			A16ProyId = "";
 			A20ProyNom = "";
 			A457ProyClie = "";
-			AV23TARE_CLIENTE = "";
+			AV23NombreCliente = "";
 			AV22sdt_graf_ratingitem = new Sdtsdt_graf_rating(context);
 			AV21sdt_graf_rating = new GXBaseCollection<Sdtsdt_graf_rating>( context, "sdt_graf_rating", "Intranetu8");
 			AV13Empresa = "";
@@ -314,7 +314,7 @@ namespace GeneXus.Programs {
 		private string A16ProyId ;
 		private string A20ProyNom ;
 		private string A457ProyClie ;
-		private string AV23TARE_CLIENTE ;
+		private string AV23NombreCliente ;
 		private string AV13Empresa ;
 		private IGxDataStore dsAFPrivado ;
 		private IGxDataStore dsDefault ;

@@ -35,7 +35,7 @@ namespace GeneXus.Programs
 		private short AV51ContadorPruebasAnt ;
 		private short AV50ContadorLevantamientoObservacionesAnt ;
 		private short AV49ContadorStandbyAnt ;
-		private short AV37e ;
+		private short AV37Incluir ;
 		private short AV29Tmes ;
 		private short AV27Tanio ;
 		private short AV39ContadorAnteriorPendiente ;
@@ -264,19 +264,19 @@ namespace GeneXus.Programs
 				A16ProyId = P00572_A16ProyId[0];
 				A25ProyEstado = P00572_A25ProyEstado[0];
 				n25ProyEstado = P00572_n25ProyEstado[0];
-				AV37e = 1;
+				AV37Incluir = 1;
 				if ( StringUtil.StrCmp(AV67ProyTipoAreaGraf, "OTR") == 0 )
 				{
 					if ( ( StringUtil.StrCmp(A27ProyTipoAreaGraf, "OTR") == 0 ) || ( StringUtil.StrCmp(A27ProyTipoAreaGraf, "TI") == 0 ) )
 					{
-						AV37e = 1;
+						AV37Incluir = 1;
 					}
 					else
 					{
-						AV37e = 0;
+						AV37Incluir = 0;
 					}
 				}
-				if ( AV37e == 1 )
+				if ( AV37Incluir == 1 )
 				{
 					AV29Tmes = (short)(DateTimeUtil.Month( A28ProyFchSol));
 					AV27Tanio = (short)(DateTimeUtil.Year( A28ProyFchSol));
