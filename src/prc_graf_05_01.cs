@@ -589,12 +589,12 @@ namespace GeneXus.Programs
 						sIdx = 0;
 						if ( (short)parms[0] == 0 )
 						{
-							sIdx = (short)(sIdx+1);
+							sIdx = sIdx+1;
 							stmt.SetParameter(sIdx, (DateTime)parms[2]);
 						}
 						if ( (short)parms[1] == 0 )
 						{
-							sIdx = (short)(sIdx+1);
+							sIdx = sIdx+1;
 							stmt.SetParameter(sIdx, (DateTime)parms[3]);
 						}
 						return;
@@ -602,12 +602,12 @@ namespace GeneXus.Programs
 						sIdx = 0;
 						if ( (short)parms[0] == 0 )
 						{
-							sIdx = (short)(sIdx+1);
+							sIdx = sIdx+1;
 							stmt.SetParameter(sIdx, (DateTime)parms[2]);
 						}
 						if ( (short)parms[1] == 0 )
 						{
-							sIdx = (short)(sIdx+1);
+							sIdx = sIdx+1;
 							stmt.SetParameter(sIdx, (DateTime)parms[3]);
 						}
 						return;

@@ -121,17 +121,17 @@ namespace GeneXus.Programs {
 						sIdx = 0;
 						if ( (short)parms[0] == 0 )
 						{
-							sIdx = (short)(sIdx+1);
+							sIdx = sIdx+1;
 							stmt.SetParameter(sIdx, (DateTime)parms[3]);
 						}
 						if ( (short)parms[1] == 0 )
 						{
-							sIdx = (short)(sIdx+1);
+							sIdx = sIdx+1;
 							stmt.SetParameter(sIdx, (DateTime)parms[4]);
 						}
 						if ( (short)parms[2] == 0 )
 						{
-							sIdx = (short)(sIdx+1);
+							sIdx = sIdx+1;
 							stmt.SetParameter(sIdx, (string)parms[5]);
 						}
 						return;
